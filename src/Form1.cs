@@ -67,8 +67,8 @@ namespace setup
 
         private void ApplyChanges(object sender, EventArgs args)
         {
-            SaveConfigFile();
-            ApplyButton.Enabled = false;
+            if (SaveConfigFile())
+                ApplyButton.Enabled = false;
         }
 
         private void EnumerateVideoModes()
@@ -179,12 +179,15 @@ namespace setup
         }
 
         [FileIOPermission(SecurityAction.Assert, Write = "C:\\")]
-        private void SaveConfigFile()
+        private bool SaveConfigFile()
         {
             // Layout: width, height and refresh as Int32, then the windowed flag, twelve key
             // bytes, the maximized flag, the back key byte and FSAA as Int32. The reader depends
-            // on this order.
-            FileStream stream = File.Create(ConfigFilePath);
+            // on this order. Without a user data path nothing is written and false is returned.
+            String path = ConfigFilePath;
+            if (path == null)
+                return false;
+            FileStream stream = File.Create(path);
             BinaryWriter bw = new BinaryWriter(stream);
             bw.Write(savedWidth);
             bw.Write(savedHeight);
@@ -206,6 +209,7 @@ namespace setup
             bw.Write(savedKeyBack);
             bw.Write(savedFSAA);
             bw.Close();
+            return true;
         }
 
         private void SelectVideoMode(DisplayMode mode)
@@ -498,9 +502,10 @@ namespace setup
 
         private void LaunchClick(object sender, EventArgs e)
         {
-            // Settings are written before launch so the game starts with what is on screen. The
-            // tool exits right after starting the process.
-            SaveConfigFile();
+            // Settings are written before launch so the game starts with what is on screen; if
+            // they cannot be, the game is not started. The tool exits right after starting it.
+            if (!SaveConfigFile())
+                return;
 
 			Process jsr = new Process();
 			jsr.StartInfo.FileName = "jetsetradio.exe";

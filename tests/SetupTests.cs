@@ -76,6 +76,11 @@ public class SetupTests : IDisposable
             Assert.True(apply.Enabled);
             apply.PerformClick();
             Assert.False(apply.Enabled);
+            // The Steam client has quit: nothing can be saved, so the change stays unapplied.
+            Environment.SetEnvironmentVariable("STEAM_USERDATA", null);
+            Get<CheckBox>(form, "MaximizedCheck").Checked = true;
+            apply.PerformClick();
+            Assert.True(apply.Enabled);
         }
         // 1280 x 1024 keeps the first refresh rate the adapter lists for it.
         Assert.Equal(Record(1280, 1024, 75, 0x39, false, 0x01, 2), File.ReadAllBytes(ConfigFile));
@@ -150,6 +155,12 @@ public class SetupTests : IDisposable
         dup2(pipe[0], 0);
         try {
             Environment.CurrentDirectory = OutputDir;
+            // With the Steam client gone the settings cannot be saved, and the game is not started.
+            using (Form1 form = ShownForm()) {
+                Environment.SetEnvironmentVariable("STEAM_USERDATA", null);
+                Get<Button>(form, "LaunchButton").PerformClick();
+                Environment.SetEnvironmentVariable("STEAM_USERDATA", userdata);
+            }
             using (Form1 form = ShownForm())
                 Get<Button>(form, "LaunchButton").PerformClick();
         } finally {
