@@ -7,7 +7,7 @@ namespace setup
     static class Program
     {
         //Return the users steam userdata path
-        [DllImport("steam_w.dll", EntryPoint = "SteamUserDataPath", CharSet = CharSet.None, ExactSpelling = false, SetLastError = true)]
+        [DllImport("steam_w.dll", SetLastError = true)]
         [return: MarshalAs(UnmanagedType.LPStr)]
         public static extern string SteamUserDataPath();
 
